@@ -1,0 +1,101 @@
+namespace Evade.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "" +
+        "9.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Human")]
+        public Evade.PlayerType PlayerOneType {
+            get {
+                return ((Evade.PlayerType)(this["PlayerOneType"]));
+            }
+            set {
+                this["PlayerOneType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Normal")]
+        public Evade.PlayerLevel PlayerOneLevel {
+            get {
+                return ((Evade.PlayerLevel)(this["PlayerOneLevel"]));
+            }
+            set {
+                this["PlayerOneLevel"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("PC")]
+        public Evade.PlayerType PlayerTwoType {
+            get {
+                return ((Evade.PlayerType)(this["PlayerTwoType"]));
+            }
+            set {
+                this["PlayerTwoType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Normal")]
+        public Evade.PlayerLevel PlayerTwoLevel {
+            get {
+                return ((Evade.PlayerLevel)(this["PlayerTwoLevel"]));
+            }
+            set {
+                this["PlayerTwoLevel"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool ShowPossibleStrokes {
+            get {
+                return ((bool)(this["ShowPossibleStrokes"]));
+            }
+            set {
+                this["ShowPossibleStrokes"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool ShowPlayersSettings {
+            get {
+                return ((bool)(this["ShowPlayersSettings"]));
+            }
+            set {
+                this["ShowPlayersSettings"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("750")]
+        public int ReplayInterval {
+            get {
+                return ((int)(this["ReplayInterval"]));
+            }
+            set {
+                this["ReplayInterval"] = value;
+            }
+        }
+    }
+}
