@@ -1315,7 +1315,7 @@ namespace Evade
 					Square.TYPE whitePiece = Manager.Board.Board[ver, hor].PlayerOne;
 					Square.TYPE blackPiece = Manager.Board.Board[ver, hor].PlayerTwo;
 
-					if ( whitePiece != Square.TYPE.Nothing || blackPiece != Square.TYPE.Nothing )
+					if ( whitePiece != Square.TYPE.Unoccupied || blackPiece != Square.TYPE.Unoccupied )
 					{
 						Image pieceImage;
 						if ( whitePiece == Square.TYPE.Stone && blackPiece == Square.TYPE.Stone )

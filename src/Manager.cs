@@ -781,4 +781,12 @@ namespace Evade
         {
         }
     }
+
+    class InvalidStrokeException : Exception
+    {
+        public InvalidStrokeException(string message)
+            : base(message)
+        {
+        }
+    }
 }

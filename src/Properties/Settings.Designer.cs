@@ -17,9 +17,9 @@ namespace Evade.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Human")]
-        public Evade.PlayerType PlayerOneType {
+        public global::Evade.PlayerType PlayerOneType {
             get {
-                return ((Evade.PlayerType)(this["PlayerOneType"]));
+                return ((global::Evade.PlayerType)(this["PlayerOneType"]));
             }
             set {
                 this["PlayerOneType"] = value;
@@ -29,9 +29,9 @@ namespace Evade.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Normal")]
-        public Evade.PlayerLevel PlayerOneLevel {
+        public global::Evade.PlayerLevel PlayerOneLevel {
             get {
-                return ((Evade.PlayerLevel)(this["PlayerOneLevel"]));
+                return ((global::Evade.PlayerLevel)(this["PlayerOneLevel"]));
             }
             set {
                 this["PlayerOneLevel"] = value;
@@ -41,9 +41,9 @@ namespace Evade.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("PC")]
-        public Evade.PlayerType PlayerTwoType {
+        public global::Evade.PlayerType PlayerTwoType {
             get {
-                return ((Evade.PlayerType)(this["PlayerTwoType"]));
+                return ((global::Evade.PlayerType)(this["PlayerTwoType"]));
             }
             set {
                 this["PlayerTwoType"] = value;
@@ -53,9 +53,9 @@ namespace Evade.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Normal")]
-        public Evade.PlayerLevel PlayerTwoLevel {
+        public global::Evade.PlayerLevel PlayerTwoLevel {
             get {
-                return ((Evade.PlayerLevel)(this["PlayerTwoLevel"]));
+                return ((global::Evade.PlayerLevel)(this["PlayerTwoLevel"]));
             }
             set {
                 this["PlayerTwoLevel"] = value;
