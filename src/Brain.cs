@@ -22,9 +22,10 @@ namespace Evade
 
         private bool PlayerFail(bool playerOne)
         {
+            // CheckFail names the winner, so playerOne fails when the other side wins.
             Manager.WINNER winner = Referee.CheckFail();
-            if ((playerOne && winner == Manager.WINNER.PlayerOne) ||
-                (!playerOne && winner == Manager.WINNER.PlayerTwo))
+            if ((playerOne && winner == Manager.WINNER.PlayerTwo) ||
+                (!playerOne && winner == Manager.WINNER.PlayerOne))
             {
                 return true;
             }
@@ -33,8 +34,8 @@ namespace Evade
 
         public int MiniMax(Stroke str, int depth, bool playerOne, int alpha, int beta)
         {
-            // The side that just moved is !playerOne, and the score is from that side's view, so
-            // the caller negates it.
+            // The side to move is !playerOne, and the score is from that side's view, so the
+            // caller negates it.
             if (PlayerWin(!playerOne))
             {
                 // Adding the remaining depth makes a quicker win score higher: a win found with
@@ -42,8 +43,8 @@ namespace Evade
                 return 10000 + depth;
             }
 
-            // A loss for the side that just moved scores below every heuristic value, and a
-            // quicker loss scores lower still.
+            // A loss for the side to move scores below every heuristic value, and a quicker loss
+            // scores lower still.
             if (PlayerFail(!playerOne))
             {
                 return -10000 - depth;
@@ -56,8 +57,8 @@ namespace Evade
 
             if (depth == 0)
             {
-                // At the horizon the position is scored for the side that just moved, the same
-                // view as the terminal scores above.
+                // At the horizon the position is scored for the side to move, the same view as
+                // the terminal scores above.
                 return HeuristicValueOfSquare(!playerOne);
             }
 
