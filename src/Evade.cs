@@ -953,9 +953,9 @@ namespace Evade
 		/// </param>
 		private void WriteHistory(bool changeSelectedIndex)
 		{
-			// The list is rebuilt in this order: "Start", then RedoStack, then UndoStack reversed.
-			// listBoxHistory_SelectedIndexChanged relies on this to map an index to a number of
-			// undo or redo steps.
+			// The list is rebuilt in this order: "Start", then UndoStack reversed (oldest first),
+			// then RedoStack (next redo first). listBoxHistory_SelectedIndexChanged relies on this
+			// to map an index to a number of undo or redo steps.
 			InitializeHistoryList(); // Ze seznamu se vymaže vše kromě "Start".
 
 			if ( Manager.History.RedoStack.Count == 0 && Manager.History.UndoStack.Count == 0 )
@@ -965,10 +965,10 @@ namespace Evade
 				return; // Úplně nová situace.
 			}
 
-			foreach ( Stroke stroke in Manager.History.RedoStack )
+			foreach ( Stroke stroke in Manager.History.UndoStack.Reverse() )
 				WriteStrokeToHistory( stroke, changeSelectedIndex );
 
-			foreach ( Stroke stroke in Manager.History.UndoStack.Reverse() )
+			foreach ( Stroke stroke in Manager.History.RedoStack )
 				WriteStrokeToHistory( stroke, changeSelectedIndex );
 		}
 
