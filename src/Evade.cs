@@ -1855,10 +1855,8 @@ namespace Evade
 			try
 			{
 				Manager.SaveSettings( filename );
-				// Only the first successful save sets the file name. Later saves under a different
-				// name keep the earlier name for the title and for the next Save.
-				if ( _savedFileFilename == null )
-					_savedFileFilename = filename;
+				// Every successful save takes its file name for the title and for the next Save.
+				_savedFileFilename = filename;
 
 				Saved = true;
 				ActualizeState();
