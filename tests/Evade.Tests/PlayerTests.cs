@@ -54,6 +54,21 @@ namespace Evade.Tests
         }
 
         [Fact]
+        public void StoppedSearchLeavesTheBoardAsItWas()
+        {
+            // Storno in the hint's dialog aborts the thread that searches on the shared board.
+            Manager manager = ComputerBlackOnMove(PlayerLevel.Hard);
+            string before = Snapshot(manager.Board);
+            Thread search = new Thread(() => manager.PlayerTwo.GetBestStroke(null));
+            search.Start();
+            Thread.Sleep(30);
+            search.Abort();
+            search.Join();
+
+            Assert.Equal(before, Snapshot(manager.Board));
+        }
+
+        [Fact]
         public void ComputerOnMoveWinsTheGame()
         {
             Manager manager = ComputerBlackOnMove(PlayerLevel.Normal);
