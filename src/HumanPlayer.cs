@@ -41,9 +41,10 @@ namespace Evade
             }
             catch (Exception)
             {
-                while (gui.HumanPlayerStroke == null) 
-                    Thread.Sleep(50);
             }
+            // Polled outside the catch block, where Thread.Abort can still end the thread.
+            while (gui.HumanPlayerStroke == null) 
+                Thread.Sleep(50);
             
 			Stroke ret = gui.HumanPlayerStroke;
 			// The stroke is cleared after it is read, so the same move is never returned twice.

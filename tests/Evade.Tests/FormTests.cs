@@ -120,13 +120,16 @@ namespace Evade.Tests
             using (Evade form = NewForm())
             {
                 Call(form, "StartNewGame");
+                Thread game = Field<Thread>(form, "_managerThread");
+                Thread.Sleep(200);
                 Call(form, "pauseToolStripMenuItem_Click", form, EventArgs.Empty);
                 Assert.True(form.Manager.Pause);
-                Assert.Null(Field<Thread>(form, "_managerThread"));
+                Assert.True(game.Join(5000));
 
                 Call(form, "playToolStripMenuItem_Click", form, EventArgs.Empty);
                 Assert.False(form.Manager.Pause);
-                Assert.True(Field<Thread>(form, "_managerThread").IsAlive);
+                game = Field<Thread>(form, "_managerThread");
+                Assert.True(game.IsAlive);
 
                 // Closing a saved game stops the game thread and asks nothing.
                 form.Saved = true;
@@ -134,7 +137,7 @@ namespace Evade.Tests
                 Call(form, "Evade_FormClosing", form, closing);
                 Assert.False(closing.Cancel);
                 Assert.True(form.Manager.Pause);
-                Assert.Null(Field<Thread>(form, "_managerThread"));
+                Assert.True(game.Join(5000));
             }
         }
 
