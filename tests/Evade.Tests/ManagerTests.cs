@@ -50,5 +50,32 @@ namespace Evade.Tests
             Assert.False(manager.PlayerOneStroke);
             File.Delete(file);
         }
+    
+        [Fact]
+        public void TwoComputersRepeatingTheirStrokesDraw()
+        {
+            Manager manager = new Manager();
+            manager.InitializeNewGame();
+            manager.SetPlayer(PlayerType.PC, PlayerLevel.Easy, true);
+            Stroke white = new Stroke(0, 0, 1, 0, true), black = new Stroke(5, 0, 4, 0, false);
+            int strokes = 0;
+            bool draw = false;
+            while (!draw && strokes < 100)
+            {
+                manager.PlayerOneStroke = strokes % 2 == 0;
+                Stroke stroke = manager.PlayerOneStroke ? white : black;
+                // Each side steps forward and back.
+                if (strokes % 4 >= 2)
+                    stroke = Stroke.Reverse(stroke);
+                draw = (bool)Call(manager, "CheckSameStrokes", stroke);
+                strokes++;
+            }
+            Assert.True(draw);
+            Assert.InRange(strokes, 40, 42);
+
+            // With a human player the same strokes never draw.
+            manager.SetPlayer(PlayerType.Human, PlayerLevel.Easy, true);
+            Assert.False((bool)Call(manager, "CheckSameStrokes", white));
+        }
     }
 }
