@@ -15,11 +15,6 @@ namespace Evade.Tests
     /// </summary>
     public class FormTests
     {
-        static Stroke S(byte fx, byte fy, byte tx, byte ty, bool one)
-        {
-            return new Stroke(fx, fy, tx, ty, one);
-        }
-
         static Evade NewForm()
         {
             Evade form = new Evade();
@@ -92,14 +87,14 @@ namespace Evade.Tests
                 Call(form, "StartNewGame");
                 try
                 {
-                    form.HumanPlayerStroke = S(0, 0, 1, 0, true);
+                    form.HumanPlayerStroke = new Stroke(0, 0, 1, 0, true);
                     form.whStroke.Set();
                     WaitFor(() => form.Manager.History.UndoStack.Count == 1 && !form.Manager.PlayerOneStroke);
                     WaitFor(() => Field<ListBox>(form, "listBoxHistory").Items.Count == 2);
                     Assert.Equal(Square.TYPE.Stone, form.Manager.Board.Board[1, 0].PlayerOne);
                     string position = Snapshot(form.Manager.Board);
 
-                    form.HumanPlayerStroke = S(5, 0, 3, 0, false);
+                    form.HumanPlayerStroke = new Stroke(5, 0, 3, 0, false);
                     form.whStroke.Set();
                     WaitFor(() => reason != null);
                     Assert.Equal("Tah je možné provést jen o jedno pole", reason);
@@ -146,7 +141,7 @@ namespace Evade.Tests
         {
             using (Evade form = NewForm())
             {
-                Stroke[] strokes = { S(0, 0, 1, 0, true), S(5, 0, 4, 0, false), S(1, 0, 2, 0, true) };
+                Stroke[] strokes = { new Stroke(0, 0, 1, 0, true), new Stroke(5, 0, 4, 0, false), new Stroke(1, 0, 2, 0, true) };
                 Manager manager = form.Manager;
                 string[] positions = new string[strokes.Length + 1];
                 positions[0] = Snapshot(manager.Board);
@@ -180,12 +175,12 @@ namespace Evade.Tests
             using (Evade form = NewForm())
             {
                 form.Manager.SetPlayer(PlayerType.PC, PlayerLevel.Hard, false);
-                Play(form.Manager, S(0, 1, 1, 1, true));
+                Play(form.Manager, new Stroke(0, 1, 1, 1, true));
                 Call(form, "SaveGame", a);
                 Call(form, "SaveGame", b);
                 Assert.Equal("Evade - b.xml", form.Text);
 
-                Play(form.Manager, S(5, 1, 4, 1, false));
+                Play(form.Manager, new Stroke(5, 1, 4, 1, false));
                 Call(form, "saveToolStripMenuItem_Click", form, EventArgs.Empty);
             }
 
@@ -196,7 +191,7 @@ namespace Evade.Tests
             Assert.Equal(PlayerLevel.Hard, loaded.PlayerTwo.Level);
             Assert.True(loaded.PlayerOneStroke);
             Assert.Equal(2, loaded.History.UndoStack.Count);
-            Assert.True(loaded.History.UndoStack.Peek().Equals(S(5, 1, 4, 1, false)));
+            Assert.True(loaded.History.UndoStack.Peek().Equals(new Stroke(5, 1, 4, 1, false)));
 
             loaded.LoadSettings(a);
             Assert.Single(loaded.History.UndoStack);
@@ -210,7 +205,8 @@ namespace Evade.Tests
             using (Evade form = NewForm())
             {
                 Manager manager = form.Manager;
-                Play(manager, S(0, 0, 1, 0, true), S(5, 0, 4, 0, false), S(0, 1, 1, 1, true), S(5, 1, 4, 1, false));
+                Play(manager, new Stroke(0, 0, 1, 0, true), new Stroke(5, 0, 4, 0, false),
+                     new Stroke(0, 1, 1, 1, true), new Stroke(5, 1, 4, 1, false));
                 manager.Undo(2);
                 string position = Snapshot(manager.Board);
                 bool onMove = manager.PlayerOneStroke;

@@ -30,11 +30,6 @@ namespace Evade.Tests
             return (T)target.GetType().GetField(name, Flags).GetValue(target);
         }
 
-        public static void SetField(object target, string name, object value)
-        {
-            target.GetType().GetField(name, Flags).SetValue(target, value);
-        }
-
         /// <summary>
         /// Empties the shared board, then puts each piece: row, column, player one, type.
         /// </summary>
