@@ -39,7 +39,7 @@ namespace Evade
                 wait = EventWaitHandle.OpenExisting("TalleTia.EvadeStroke");
                 wait.WaitOne();
             }
-            catch (Exception)
+            catch (WaitHandleCannotBeOpenedException)
             {
             }
             // Polled outside the catch block, where Thread.Abort can still end the thread.

@@ -101,6 +101,11 @@ namespace Evade.Tests
                     Assert.Equal(position, Snapshot(form.Manager.Board));
                     Assert.Single(form.Manager.History.UndoStack);
                     Assert.False(form.Manager.PlayerOneStroke);
+
+                    // After a refused stroke, pausing still ends the game thread.
+                    Thread game = Field<Thread>(form, "_managerThread");
+                    Call(form, "pauseToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Assert.True(game.Join(5000));
                 }
                 finally
                 {
