@@ -41,10 +41,9 @@ namespace Evade
             }
             catch (WaitHandleCannotBeOpenedException)
             {
+                while (gui.HumanPlayerStroke == null) 
+                    Thread.Sleep(50);
             }
-            // Polled outside the catch block, where Thread.Abort can still end the thread.
-            while (gui.HumanPlayerStroke == null) 
-                Thread.Sleep(50);
             
 			Stroke ret = gui.HumanPlayerStroke;
 			// The stroke is cleared after it is read, so the same move is never returned twice.
