@@ -1549,10 +1549,11 @@ namespace Evade
 					SaveGame( _savedFileFilename );
 				else if ( saveFileDialog.ShowDialog() == DialogResult.OK )
 					SaveGame( saveFileDialog.FileName );
-				else
-				{ // Uživatel zrušil uložení, okno se nezavře a hra pokračuje.
-					// Cancelling the save dialog keeps the window open. Play resumes only if it
-					// was running before.
+
+				if ( !Saved )
+				{ // Uživatel zrušil uložení nebo se hru nepodařilo uložit, okno se nezavře a hra pokračuje.
+					// Cancelling the save dialog or a failed save keeps the window open. Play
+					// resumes only if it was running before.
 					e.Cancel = true;
 					if (!ended)
 						PlayGameAfterPause();

@@ -131,9 +131,28 @@ namespace Evade.Tests
                 game = Field<Thread>(form, "_managerThread");
                 Assert.True(game.IsAlive);
 
+                // Answering Yes to save on closing, when the save fails, keeps the window open
+                // and the game running.
+                string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(dir);
+                Call(form, "SaveGame", Path.Combine(dir, "a.xml"));
+                Directory.Delete(dir, true);
+                form.Saved = false;
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    answer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().ToArray()) box.DialogResult = DialogResult.Yes; };
+                    answer.Start();
+                    Call(form, "Evade_FormClosing", form, closing);
+                }
+                Assert.True(closing.Cancel);
+                Assert.False(form.Manager.Pause);
+                game = Field<Thread>(form, "_managerThread");
+                Assert.True(game.IsAlive);
+
                 // Closing a saved game stops the game thread and asks nothing.
                 form.Saved = true;
-                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
                 Call(form, "Evade_FormClosing", form, closing);
                 Assert.False(closing.Cancel);
                 Assert.True(form.Manager.Pause);
