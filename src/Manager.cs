@@ -246,8 +246,12 @@ namespace Evade
                 {
                     OnInvalidStroke(new InvalidStrokeEventArgs(ex.Message));
                 }
-                catch (Exception)
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
+                    // Any other error is shown like a refused stroke and ends the game thread, so
+                    // the same player is not asked again in a loop. Pause and Play start a new one.
+                    OnInvalidStroke(new InvalidStrokeEventArgs(ex.Message));
+                    return;
                 }
             }
             OnGameEnd(EventArgs.Empty);
