@@ -8,6 +8,7 @@ namespace Evade
     {
         public Referee Referee { get; set; }
         public Desk Board { get; set; }
+        private readonly Random _random = new Random();
 
         private bool PlayerWin(bool playerOne)
         {
@@ -191,9 +192,9 @@ namespace Evade
             // count from 5, so a king on row 2 gives (5-2)*100 = 300.
             value += playerOne ? distanceFromNearestMyKing * 100 : (5-distanceFromNearestMyKing) * 100;
             value -= !playerOne ? distanceFromNearestOpponentKing * 100 : (5 - distanceFromNearestOpponentKing) * 100;
-            // Adds 0 to 98 so equal positions do not always produce the same move; the seed is
-            // taken from the clock on every call.
-            value += (new Random((int)DateTime.Now.Ticks)).Next(0, 99);
+            // Adds 0 to 98 so equal positions do not always produce the same move; one generator
+            // serves every call.
+            value += _random.Next(0, 99);
 
             return value;
         }
