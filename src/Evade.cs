@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -109,6 +110,10 @@ namespace Evade
 		/// Formulář, na kterém se uživatel muže rozhodnout stornovat vypočítávání nejlepšího tahu.
 		/// </summary>
 		private CancelForm _cancelForm;
+		/// <summary>
+		/// Kurzor z <c>CursorAddFilename</c>, načtený jednou při prvním použití.
+		/// </summary>
+		private Cursor _cursorAdd;
 
 		/// <summary>
 		/// Značí, zda se hra uložila od poslední změny.
@@ -308,9 +313,10 @@ namespace Evade
 
 		/// <summary>
 		/// AutoReset wait handle. Each Set releases one waiting thread and then resets on its own,
-		/// so each completed drag signals a single move.
+		/// so each completed drag signals a single move. The name holds the process id, so another
+		/// running instance has its own handle.
 		/// </summary>
-		public EventWaitHandle whStroke = new EventWaitHandle(false, EventResetMode.AutoReset, "TalleTia.EvadeStroke");
+		public EventWaitHandle whStroke = new EventWaitHandle(false, EventResetMode.AutoReset, "TalleTia.EvadeStroke" + Process.GetCurrentProcess().Id);
 		#endregion
 
 		#region Metody ovlivňující herní stav
@@ -1391,7 +1397,7 @@ namespace Evade
 						if ( stroke == null )
 							Cursor = Cursors.No;
 						else
-							Cursor = new Cursor( GetType(), CursorAddFilename );
+							Cursor = _cursorAdd ?? ( _cursorAdd = new Cursor( GetType(), CursorAddFilename ) );
 					}
 					else
 						Cursor = Cursors.Hand;

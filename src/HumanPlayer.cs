@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
 
 namespace Evade
@@ -36,8 +37,8 @@ namespace Evade
             {   
                 // If the named wait handle does not exist, OpenExisting throws and the code falls
                 // back to polling HumanPlayerStroke every 50 ms.
-                wait = EventWaitHandle.OpenExisting("TalleTia.EvadeStroke");
-                wait.WaitOne();
+                using (wait = EventWaitHandle.OpenExisting("TalleTia.EvadeStroke" + Process.GetCurrentProcess().Id))
+                    wait.WaitOne();
             }
             catch (WaitHandleCannotBeOpenedException)
             {
