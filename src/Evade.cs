@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -313,10 +312,9 @@ namespace Evade
 
 		/// <summary>
 		/// AutoReset wait handle. Each Set releases one waiting thread and then resets on its own,
-		/// so each completed drag signals a single move. The name holds the process id, so another
-		/// running instance has its own handle.
+		/// so each completed drag signals a single move.
 		/// </summary>
-		public EventWaitHandle whStroke = new EventWaitHandle(false, EventResetMode.AutoReset, "TalleTia.EvadeStroke" + Process.GetCurrentProcess().Id);
+		public EventWaitHandle whStroke = new EventWaitHandle(false, EventResetMode.AutoReset, StrokeHandleName);
 		#endregion
 
 		#region Metody ovlivňující herní stav

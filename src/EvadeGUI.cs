@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace Evade
@@ -8,5 +9,11 @@ namespace Evade
     public class EvadeGUI : Form
     {
         public Stroke HumanPlayerStroke { get; set; }
+
+        /// <summary>
+        /// Name of the stroke wait handle. It holds the process id, so another running instance
+        /// has its own handle.
+        /// </summary>
+        public static readonly string StrokeHandleName = "TalleTia.EvadeStroke" + Process.GetCurrentProcess().Id;
     }
 }

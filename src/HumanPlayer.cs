@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Threading;
 
 namespace Evade
@@ -37,7 +36,7 @@ namespace Evade
             {   
                 // If the named wait handle does not exist, OpenExisting throws and the code falls
                 // back to polling HumanPlayerStroke every 50 ms.
-                using (wait = EventWaitHandle.OpenExisting("TalleTia.EvadeStroke" + Process.GetCurrentProcess().Id))
+                using (wait = EventWaitHandle.OpenExisting(EvadeGUI.StrokeHandleName))
                     wait.WaitOne();
             }
             catch (WaitHandleCannotBeOpenedException)
