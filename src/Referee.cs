@@ -75,25 +75,25 @@ namespace Evade
             {
                 throw new InvalidStrokeException("Tah je možné provést jen o jedno pole");
             }
-            if (stroke.To.X >= 6 || stroke.To.Y >= 6)
+            if (stroke.To.X >= Desk.BoardX || stroke.To.Y >= Desk.BoardY)
             {
                 throw new InvalidStrokeException("Tah mimo hrací desku");
             }
             Boolean frozen = FrozenSquare(stroke.From.X, stroke.From.Y);
             Square.TYPE typeFrom;
             Square.TYPE typeTo;
-            Square.TYPE typeTo2;
+            Square.TYPE typeToOpponent;
             if (stroke.PlayerOne)
             {
                 typeFrom = Board.Board[stroke.From.X, stroke.From.Y].PlayerOne;
                 typeTo = Board.Board[stroke.To.X, stroke.To.Y].PlayerOne;
-                typeTo2 = Board.Board[stroke.To.X, stroke.To.Y].PlayerTwo;
+                typeToOpponent = Board.Board[stroke.To.X, stroke.To.Y].PlayerTwo;
             }
             else
             {
                 typeFrom = Board.Board[stroke.From.X, stroke.From.Y].PlayerTwo;
                 typeTo = Board.Board[stroke.To.X, stroke.To.Y].PlayerTwo;
-                typeTo2 = Board.Board[stroke.To.X, stroke.To.Y].PlayerOne;
+                typeToOpponent = Board.Board[stroke.To.X, stroke.To.Y].PlayerOne;
             }
 
             // A square holding pieces of both players is frozen, and neither piece on it may move.
@@ -111,7 +111,7 @@ namespace Evade
             }
             // A stone may step onto a square held by the opponent, which freezes both pieces
             // there; a king may not, so it needs the square empty of both sides.
-            if (typeFrom == Square.TYPE.King && typeTo2 != Square.TYPE.Unoccupied)
+            if (typeFrom == Square.TYPE.King && typeToOpponent != Square.TYPE.Unoccupied)
             {
                 throw new InvalidStrokeException("Král se může přesunout pouze na volné pole");
             }
@@ -121,8 +121,7 @@ namespace Evade
         {
             // Frozen means both players have a piece on the same square, whatever kind each piece
             // is.
-            Boolean returned = (Board.Board[pos.X, pos.Y].PlayerOne != Square.TYPE.Unoccupied && Board.Board[pos.X, pos.Y].PlayerTwo != Square.TYPE.Unoccupied);
-            return returned;
+            return Board.Board[pos.X, pos.Y].PlayerOne != Square.TYPE.Unoccupied && Board.Board[pos.X, pos.Y].PlayerTwo != Square.TYPE.Unoccupied;
         }
         public Boolean FrozenSquare(Byte i, Byte j)
         {
@@ -135,19 +134,19 @@ namespace Evade
         /// </summary>
         private Boolean PieceCanMoveToSquare(Byte i, Byte j, Square.TYPE type, Boolean playerOne)
         {
-            Square.TYPE type1;
-            Square.TYPE type2;
+            Square.TYPE typeOwn;
+            Square.TYPE typeOpponent;
             if (playerOne)
             {
-                type1 = Board.Board[i, j].PlayerOne;
-                type2 = Board.Board[i, j].PlayerTwo;
+                typeOwn = Board.Board[i, j].PlayerOne;
+                typeOpponent = Board.Board[i, j].PlayerTwo;
             }
             else
             {
-                type1 = Board.Board[i, j].PlayerTwo;
-                type2 = Board.Board[i, j].PlayerOne;
+                typeOwn = Board.Board[i, j].PlayerTwo;
+                typeOpponent = Board.Board[i, j].PlayerOne;
             }
-            if (type1 != Square.TYPE.Unoccupied)
+            if (typeOwn != Square.TYPE.Unoccupied)
             {
                 return false;
             }
@@ -155,7 +154,7 @@ namespace Evade
             {
                 return true;
             }
-            if (type == Square.TYPE.King && type2 == Square.TYPE.Unoccupied)
+            if (type == Square.TYPE.King && typeOpponent == Square.TYPE.Unoccupied)
             {
                 return true;
             }
@@ -167,9 +166,7 @@ namespace Evade
         /// </summary>
         public Boolean PieceCanMove(Byte i, Byte j, Boolean playerOne)
         {
-            Boolean[] canmove;
-            Boolean[] arraycan = { false, false, false, false, false, false, false, false };
-            canmove = arraycan;
+            Boolean[] canmove = { false, false, false, false, false, false, false, false };
             Square.TYPE type;
             if (playerOne)
             {
@@ -301,9 +298,9 @@ namespace Evade
         public List<Position> GetAllNoFrozenPieces(Boolean playerOne)
         {
             List<Position> list = new List<Position>();
-            for (Byte i = 0; i < 6; ++i)
+            for (Byte i = 0; i < Desk.BoardX; ++i)
             {
-                for (Byte j = 0; j < 6; ++j)
+                for (Byte j = 0; j < Desk.BoardY; ++j)
                 {
                     if (playerOne)
                     {
@@ -325,30 +322,30 @@ namespace Evade
         }
         public Manager.WINNER CheckDrawAGame()
         {
-            Byte WhoWin1Count = 0;
-            Byte WhoWin2Count = 0;
-            for (Byte i = 0; i < 6; ++i)
+            Byte playerOneFrozenKings = 0;
+            Byte playerTwoFrozenKings = 0;
+            for (Byte i = 0; i < Desk.BoardX; ++i)
             {
-                for (Byte j = 0; j < 6; ++j)
+                for (Byte j = 0; j < Desk.BoardY; ++j)
                 {
                     // The else means a frozen square is counted for player two only when player
                     // one has no king on it.
                     if (FrozenSquare(i, j) && Board.Board[i, j].PlayerOne == Square.TYPE.King)
                     {
-                        ++WhoWin1Count;
+                        ++playerOneFrozenKings;
                     }
                     else
                     {
                         if (FrozenSquare(i, j) && Board.Board[i, j].PlayerTwo == Square.TYPE.King)
                         {
-                            ++WhoWin2Count;
+                            ++playerTwoFrozenKings;
                         }
                     }
                 }
             }
             // A draw needs both kings of each side frozen, that is two per player; any other count
             // leaves the game running.
-            if (WhoWin1Count == 2 && WhoWin2Count == 2)
+            if (playerOneFrozenKings == NumberOfKings && playerTwoFrozenKings == NumberOfKings)
             {
                 return Manager.WINNER.DrawAGame;
             }
@@ -358,9 +355,9 @@ namespace Evade
         {
             // The step of 5 makes i take only 0 and 5, so just the two edge rows are scanned. Row
             // 0 is checked first, so if both kings have arrived, player two is returned.
-            for (int i = 0; i < 6; i += 6 - 1)
+            for (int i = 0; i < Desk.BoardX; i += Desk.BoardX - 1)
             {
-                for (int j = 0; j < 6; ++j)
+                for (int j = 0; j < Desk.BoardY; ++j)
                 {
                     // Player two wins by bringing a king to row 0, player one by bringing a king
                     // to row 5.
@@ -378,37 +375,37 @@ namespace Evade
         }
         public Manager.WINNER CheckFail()
         {
-            // Each player has at most six figurines, so six slots cover every unfrozen piece; j
-            // and i2 count the pieces recorded so far. Unused slots stay false, so a player with
+            // Each player has at most six figurines, so six slots cover every unfrozen piece;
+            // playerOneCount and playerTwoCount count the pieces recorded so far. Unused slots stay false, so a player with
             // no unfrozen piece at all counts as unable to move.
-            Boolean[] player1canmove = new Boolean[6];
-            Boolean[] player2canmove = new Boolean[6];
-            Byte j = 0;
-            Byte i2 = 0;
-            for (Byte i = 0; i < 6; ++i)
+            Boolean[] player1canmove = new Boolean[NumberOfFigurines];
+            Boolean[] player2canmove = new Boolean[NumberOfFigurines];
+            Byte playerOneCount = 0;
+            Byte playerTwoCount = 0;
+            for (Byte i = 0; i < Desk.BoardX; ++i)
             {
-                for (Byte j2 = 0; j2 < 6; ++j2)
+                for (Byte j = 0; j < Desk.BoardY; ++j)
                 {
                     // A frozen square is skipped for both players, so frozen pieces never count as
                     // movable.
-                    if (Board.Board[i, j2].PlayerOne != Square.TYPE.Unoccupied || Board.Board[i, j2].PlayerTwo != Square.TYPE.Unoccupied)
+                    if (Board.Board[i, j].PlayerOne != Square.TYPE.Unoccupied || Board.Board[i, j].PlayerTwo != Square.TYPE.Unoccupied)
                     {
-                        if (!FrozenSquare(i, j2))
+                        if (!FrozenSquare(i, j))
                         {
                             // A square holding only one player's piece is attributed to that
                             // player; the else branch is reached only when player one has nothing
                             // there.
-                            if (Board.Board[i, j2].PlayerOne != Square.TYPE.Unoccupied)
+                            if (Board.Board[i, j].PlayerOne != Square.TYPE.Unoccupied)
                             {
-                                player1canmove[j] = PieceCanMove(i, j2, true);
-                                ++j;
+                                player1canmove[playerOneCount] = PieceCanMove(i, j, true);
+                                ++playerOneCount;
                             }
                             else
                             {
-                                if (Board.Board[i, j2].PlayerTwo != Square.TYPE.Unoccupied)
+                                if (Board.Board[i, j].PlayerTwo != Square.TYPE.Unoccupied)
                                 {
-                                    player2canmove[i2] = PieceCanMove(i, j2, false);
-                                    ++i2;
+                                    player2canmove[playerTwoCount] = PieceCanMove(i, j, false);
+                                    ++playerTwoCount;
                                 }
                             }
                         }
