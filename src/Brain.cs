@@ -81,9 +81,9 @@ namespace Evade
                 
                 // Negamax: the child's score is from the other side's view, so both it and the
                 // window are negated and swapped.
-                int count = -MiniMax(stroke, depth - 1, !playerOne, -beta, -alpha);
+                int score = -MiniMax(stroke, depth - 1, !playerOne, -beta, -alpha);
 
-                alpha = Math.Max(alpha, count);
+                alpha = Math.Max(alpha, score);
 
                 Board.UnmovePiece(stroke);
 
@@ -113,9 +113,9 @@ namespace Evade
             byte distanceFromNearestMyKing = (byte)(playerOne ? 0 : 5);
             byte distanceFromNearestOpponentKing = (byte)(!playerOne ? 0 : 5);
 
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < Desk.BoardX; i++)
             {
-                for (byte j = 0; j < 6; j++)
+                for (byte j = 0; j < Desk.BoardY; j++)
                 {
                     Position pos = new Position(i, j);
                     Square.TYPE owner = Board.TypeOfPiece(i, j, playerOne);
