@@ -1098,14 +1098,14 @@ namespace Evade
 				// With both stacks filled, the current position is at index UndoStack.Count.
 				// Example: 5 moves undone-able with index 2 selected gives Undo(3), and index 7
 				// gives Redo(2). Selecting the current index changes nothing.
-				int uCount = Manager.History.UndoStack.Count;
-				if (listBoxHistory.SelectedIndex > uCount)
+				int undoCount = Manager.History.UndoStack.Count;
+				if (listBoxHistory.SelectedIndex > undoCount)
 				{ // Chceme se vracet dál.
-					Manager.Redo(listBoxHistory.SelectedIndex - uCount);
+					Manager.Redo(listBoxHistory.SelectedIndex - undoCount);
 				}
-				else if (listBoxHistory.SelectedIndex < uCount)
+				else if (listBoxHistory.SelectedIndex < undoCount)
 				{ // Chceme provést dříve udělané tahy.
-					Manager.Undo(uCount - listBoxHistory.SelectedIndex);
+					Manager.Undo(undoCount - listBoxHistory.SelectedIndex);
 				}
 			}
 
@@ -1199,7 +1199,7 @@ namespace Evade
 			// distance is more than TileSize / 2 (33 pixels), the click counts as a corner of the
 			// square tile, not a piece. The distance is truncated to an int, so 33.9 still passes.
 			if ( DistanceBetweenTwoPoints( x - 4 - ( decrementXCount ) * ( TileFullSize + SpaceBetweenPieces ),
-						  y - 4 - ( decrementYCount ) * ( TileFullSize + SpaceBetweenPieces ), 33, 33 ) > TileSize / 2 )
+						  y - 4 - ( decrementYCount ) * ( TileFullSize + SpaceBetweenPieces ), TileSize / 2, TileSize / 2 ) > TileSize / 2 )
 				throw new InvalidCoordinatesException();
 
 			// Converts the remaining offset to a tile index. The 6-pixel gaps already passed are
@@ -1289,11 +1289,11 @@ namespace Evade
 
 				for ( int i = 0; i < _possibleStrokes.Count; i++ )
 				{
-					int dleftTop = BoardBoarderLeftTop + _possibleStrokes[i].To.X * ( TileFullSize + SpaceBetweenPieces );
-					int hleftTop = BoardBoarderLeftTop + _possibleStrokes[i].To.Y * ( TileFullSize + SpaceBetweenPieces );
+					int top = BoardBoarderLeftTop + _possibleStrokes[i].To.X * ( TileFullSize + SpaceBetweenPieces );
+					int left = BoardBoarderLeftTop + _possibleStrokes[i].To.Y * ( TileFullSize + SpaceBetweenPieces );
 					// DrawImage takes the horizontal position first, so the column-based value
-					// hleftTop comes before dleftTop.
-					g.DrawImage( possibleStrokeImage, hleftTop, dleftTop, TileFullSize, TileFullSize );
+					// left comes before top.
+					g.DrawImage( possibleStrokeImage, left, top, TileFullSize, TileFullSize );
 				}
 			}
 
@@ -1312,9 +1312,9 @@ namespace Evade
 
 			// ver is the row and hor is the column, the same order as Position (X = row, Y =
 			// column).
-			for ( byte ver = 0; ver < 6; ver++ )
+			for ( byte ver = 0; ver < Desk.BoardX; ver++ )
 			{
-				for ( byte hor = 0; hor < 6; hor++ )
+				for ( byte hor = 0; hor < Desk.BoardY; hor++ )
 				{
 					Square.TYPE whitePiece = Manager.Board.Board[ver, hor].PlayerOne;
 					Square.TYPE blackPiece = Manager.Board.Board[ver, hor].PlayerTwo;
@@ -1345,9 +1345,9 @@ namespace Evade
 						}
 						else
 						{
-							int dleftTop = BoardBoarderLeftTop + ver * ( TileFullSize + SpaceBetweenPieces );
-							int hleftTop = BoardBoarderLeftTop + hor * ( TileFullSize + SpaceBetweenPieces );
-							g.DrawImage( pieceImage, hleftTop, dleftTop, TileFullSize, TileFullSize );
+							int top = BoardBoarderLeftTop + ver * ( TileFullSize + SpaceBetweenPieces );
+							int left = BoardBoarderLeftTop + hor * ( TileFullSize + SpaceBetweenPieces );
+							g.DrawImage( pieceImage, left, top, TileFullSize, TileFullSize );
 						}
 					}
 				}
@@ -1534,7 +1534,7 @@ namespace Evade
 		{
 			// Pause is read before ManagerThreadAbort, because that method always sets Pause to
 			// true. The saved value tells whether play should resume if the user cancels.
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 
 			// The manager thread is stopped before the save prompt, so the game cannot change
 			// while the dialog is open or while the game is being saved.
@@ -1559,14 +1559,14 @@ namespace Evade
 					// Cancelling the save dialog or a failed save keeps the window open. Play
 					// resumes only if it was running before.
 					e.Cancel = true;
-					if (!ended)
+					if (!wasPaused)
 						PlayGameAfterPause();
 				}
 			}
 			else if ( dr == DialogResult.Cancel )
 			{ // Uživatel zrušil zavření, hra pokračuje.
 				e.Cancel = true;
-				if (!ended)
+				if (!wasPaused)
 					PlayGameAfterPause();
 			}
 		}
@@ -1592,7 +1592,7 @@ namespace Evade
 		{
 			// The same pattern appears in the other menu handlers: remember whether play was
 			// paused, stop the thread, show a dialog, and resume only if play was running before.
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 
 			ManagerThreadAbort();
 
@@ -1628,7 +1628,7 @@ namespace Evade
 					MessageBox.Show( "Soubor se nepodařilo otevřít, protože je poškozený.", "Načtení hry", MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
 				}
 			}
-			else if (!ended)
+			else if (!wasPaused)
 			{
 				PlayGameAfterPause();
 			}
@@ -1636,7 +1636,7 @@ namespace Evade
 
 		private void saveToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 
 			ManagerThreadAbort();
 
@@ -1647,20 +1647,20 @@ namespace Evade
 			else if ( saveFileDialog.ShowDialog() == DialogResult.OK )
 				SaveGame( saveFileDialog.FileName );
 			
-			if (!ended)
+			if (!wasPaused)
 				PlayGameAfterPause();
 		}
 
 		private void saveAsToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 			
 			ManagerThreadAbort();
 
 			if ( saveFileDialog.ShowDialog() == DialogResult.OK )
 				SaveGame( saveFileDialog.FileName );
 
-			if ( !ended )
+			if ( !wasPaused )
 				PlayGameAfterPause();
 		}
 
@@ -1748,7 +1748,7 @@ namespace Evade
 
 		private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 			ManagerThreadAbort();
 
 			Player prevCurrentPlayer = Manager.CurrentPlayer.Clone() as Player;
@@ -1767,7 +1767,7 @@ namespace Evade
 				ActualizeState();
 			}
 
-			if (!ended)
+			if (!wasPaused)
 				PlayGameAfterPause();
 		}
 
@@ -1794,11 +1794,11 @@ namespace Evade
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			bool ended = Manager.Pause;
+			bool wasPaused = Manager.Pause;
 			ManagerThreadAbort();
 
 			AboutBox ab = new AboutBox();
-			if (ab.ShowDialog() == DialogResult.Cancel && !ended)
+			if (ab.ShowDialog() == DialogResult.Cancel && !wasPaused)
 				PlayGameAfterPause();
 		}
 
