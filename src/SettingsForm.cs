@@ -99,7 +99,7 @@ namespace Evade
             this.comboBoxWhitePlayerType.Name = "comboBoxWhitePlayerType";
             this.comboBoxWhitePlayerType.Size = new System.Drawing.Size(121, 21);
             this.comboBoxWhitePlayerType.TabIndex = 0;
-            this.comboBoxWhitePlayerType.SelectedIndexChanged += new System.EventHandler(this.comboBoxPlayerWhiteType_SelectedIndexChanged);
+            this.comboBoxWhitePlayerType.SelectedIndexChanged += new System.EventHandler(this.comboBoxWhitePlayerType_SelectedIndexChanged);
             // 
             // comboBoxBlackPlayerType
             // 
@@ -112,7 +112,7 @@ namespace Evade
             this.comboBoxBlackPlayerType.Name = "comboBoxBlackPlayerType";
             this.comboBoxBlackPlayerType.Size = new System.Drawing.Size(121, 21);
             this.comboBoxBlackPlayerType.TabIndex = 0;
-            this.comboBoxBlackPlayerType.SelectedIndexChanged += new System.EventHandler(this.comboBoxPlayerBlackType_SelectedIndexChanged);
+            this.comboBoxBlackPlayerType.SelectedIndexChanged += new System.EventHandler(this.comboBoxBlackPlayerType_SelectedIndexChanged);
             // 
             // labelWhitePlayerLevel
             // 
@@ -381,7 +381,7 @@ namespace Evade
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Nastavení hry";
-            this.Load += new System.EventHandler(this.NewGameForm_Load);
+            this.Load += new System.EventHandler(this.SettingsForm_Load);
             this.tabControlSettings.ResumeLayout(false);
             this.tabPagePlayers.ResumeLayout(false);
             this.groupBoxBlackPlayer.ResumeLayout(false);
@@ -403,13 +403,13 @@ namespace Evade
 			InitializeComponent();
 
 			_parentForm = parentForm;
-            numericUpDownReplayInterval.Minimum = 50;
+            numericUpDownReplayInterval.Minimum = Evade.MinReplayInterval;
             // The designer already sets these bounds; they are repeated here so that any Value
             // assigned later is checked against 50 to 10000 ms.
-            numericUpDownReplayInterval.Maximum = 10000;
+            numericUpDownReplayInterval.Maximum = Evade.MaxReplayInterval;
 		}
 
-		private void NewGameForm_Load(object sender,System.EventArgs e)
+		private void SettingsForm_Load(object sender,System.EventArgs e)
 		{
 			// The combo indices are the enum values cast to int, so item order must match
 			// PlayerType (human first, computer second) and PlayerLevel (easy, medium, hard).
@@ -425,7 +425,7 @@ namespace Evade
             numericUpDownReplayInterval.Value = _parentForm.ReplayInterval;
 		}
 
-		private void comboBoxPlayerWhiteType_SelectedIndexChanged(object sender,System.EventArgs e)
+		private void comboBoxWhitePlayerType_SelectedIndexChanged(object sender,System.EventArgs e)
 		{
 			// Index 1 is the computer entry; a level only matters for a computer player, so the
 			// level box is enabled just for it.
@@ -434,7 +434,7 @@ namespace Evade
 			else comboBoxWhitePlayerLevel.Enabled = false;
 		}
 
-		private void comboBoxPlayerBlackType_SelectedIndexChanged(object sender,System.EventArgs e)
+		private void comboBoxBlackPlayerType_SelectedIndexChanged(object sender,System.EventArgs e)
 		{
 			if (comboBoxBlackPlayerType.SelectedIndex == 1)
 				comboBoxBlackPlayerLevel.Enabled = true;
@@ -447,13 +447,13 @@ namespace Evade
 		/// </summary>
 		private void buttonSwitchPlayers_Click(object sender,System.EventArgs e)
 		{
-			int temp1 = comboBoxWhitePlayerType.SelectedIndex;
+			int whiteType = comboBoxWhitePlayerType.SelectedIndex;
 			comboBoxWhitePlayerType.SelectedIndex = comboBoxBlackPlayerType.SelectedIndex;
-			comboBoxBlackPlayerType.SelectedIndex = temp1;
+			comboBoxBlackPlayerType.SelectedIndex = whiteType;
 
-			int temp2 = comboBoxWhitePlayerLevel.SelectedIndex;
+			int whiteLevel = comboBoxWhitePlayerLevel.SelectedIndex;
 			comboBoxWhitePlayerLevel.SelectedIndex = comboBoxBlackPlayerLevel.SelectedIndex;
-			comboBoxBlackPlayerLevel.SelectedIndex = temp2;
+			comboBoxBlackPlayerLevel.SelectedIndex = whiteLevel;
 		}
 
 		/// <summary>
