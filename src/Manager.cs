@@ -336,7 +336,7 @@ namespace Evade
         public void ResetEnd()
         {
             GameEnded = false;
-            WhoWin = Manager.WINNER.Nobody;
+            WhoWin = WINNER.Nobody;
         }
 
         #region Undo, redo
@@ -472,8 +472,8 @@ namespace Evade
             WINNER winner;
 
             Desk desk = new Desk();
-            Referee refer = new Referee();
-            refer.Board = desk;
+            Referee referee = new Referee();
+            referee.Board = desk;
             History history = new History();
             int numberOfUndo = 0;
             bool lastPlayer = false;
@@ -498,8 +498,8 @@ namespace Evade
             playerOneStroke = DecodePlayerName(xEvade.Element("hracNaTahu").Value);
             winner = DecodeWhoWin(xEvade.Element("kdoVyhral").Value);
 
-            IEnumerable<XElement> xStrokes = from square in xml.Descendants("undo").Elements("tah")
-                                             select square;
+            IEnumerable<XElement> xStrokes = from element in xml.Descendants("undo").Elements("tah")
+                                             select element;
             foreach (XElement xStroke in xStrokes)
             {
                 bool player;
@@ -528,13 +528,13 @@ namespace Evade
 
                 // Every loaded stroke is checked against the rules on the temporary desk, so a
                 // file can only hold a legal sequence of moves from the reset position.
-                refer.CheckStroke(stroke);
+                referee.CheckStroke(stroke);
                 desk.MovePiece(stroke);
                 history.AddStroke(stroke);
             }
 
-            xStrokes = from square in xml.Descendants("redo").Elements("tah")
-                       select square;
+            xStrokes = from element in xml.Descendants("redo").Elements("tah")
+                       select element;
             // The file stores the redo stack from bottom to top, so reversing it yields the next
             // redo first. That matches the order in which the strokes were originally played after
             // the undo part.
@@ -560,7 +560,7 @@ namespace Evade
                 }
                 lastPlayer = player;
 
-                refer.CheckStroke(stroke);
+                referee.CheckStroke(stroke);
                 desk.MovePiece(stroke);
                 history.AddStroke(stroke);
                 // Redo strokes are played forward and then undone here. This puts the board back
