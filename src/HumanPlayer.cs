@@ -31,12 +31,11 @@ namespace Evade
 		/// </summary>
 		public override Stroke GetStroke(EvadeGUI gui)
 		{
-            EventWaitHandle wait;
             try
             {   
                 // If the named wait handle does not exist, OpenExisting throws and the code falls
                 // back to polling HumanPlayerStroke every 50 ms.
-                using (wait = EventWaitHandle.OpenExisting(EvadeGUI.StrokeHandleName))
+                using (EventWaitHandle wait = EventWaitHandle.OpenExisting(EvadeGUI.StrokeHandleName))
                     wait.WaitOne();
             }
             catch (WaitHandleCannotBeOpenedException)
